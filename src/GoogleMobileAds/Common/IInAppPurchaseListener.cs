@@ -1,0 +1,11 @@
+/*
+ * Internal callbacks for a finished purchase and for validating a SKU.
+ */
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common {
+	internal interface IInAppPurchaseListener {
+		void FireOnInAppPurchaseFinished(IInAppPurchaseResult result);
+		bool FireIsValidPurchase(string sku);
+	}
+}

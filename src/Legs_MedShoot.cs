@@ -1,0 +1,82 @@
+using UnityEngine;
+
+public class Legs_MedShoot : MonoBehaviour
+{
+	public float speed;
+	public GameObject Muzzle;
+	public Rigidbody bullet;
+	public GameObject player;
+	public GameObject point;
+	public float timer;
+	public Transform target  = null;
+
+	void  Start () 
+	{
+		timer=4f;
+		speed=105;
+	}
+
+	void  Update ()
+	{
+		if(Legs_Med.isfiring==true && Legs_Med.distance4<=85 && Legs_Med.distance4>70) 
+		{
+			speed=275;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody instantiatedProjectile = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				instantiatedProjectile.velocity =  transform.TransformDirection(new Vector3(0, 0, speed));
+				Instantiate(Muzzle, point.transform.position, transform.rotation);
+				timer=1;
+			}
+		}
+		if(Legs_Med.distance4>60 && Legs_Med.distance4<=70 && Legs_Med.isfiring==true) 
+		{
+			speed=255;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody instantiatedProjectile2 = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				instantiatedProjectile2.velocity =  transform.TransformDirection(new Vector3(0, 0, speed));
+				Instantiate(Muzzle, point.transform.position, transform.rotation);
+				timer=1;
+			}
+		}
+		if(Legs_Med.distance4>=40 && Legs_Med.distance4<=60 && Legs_Med.isfiring==true) 
+		{
+			speed=248;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody instantiatedProjectile3 = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				instantiatedProjectile3.velocity =  transform.TransformDirection(new Vector3(0, 0, speed));
+				Instantiate(Muzzle, point.transform.position, transform.rotation);
+				timer=1;
+			}
+		}
+		if(Legs_Med.distance4>25 && Legs_Med.distance4<40 && Legs_Med.isfiring==true) 
+		{
+			speed=225;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody instantiatedProjectile4 = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				instantiatedProjectile4.velocity =  transform.TransformDirection(new Vector3(0, 0, speed));
+				Instantiate(Muzzle, point.transform.position, transform.rotation);
+				timer=1;
+			}
+		}
+		if(Legs_Med.distance4>0 && Legs_Med.distance4<=25 && Legs_Med.isfiring==true) 
+		{
+			speed=210;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody instantiatedProjectile5 = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
+				instantiatedProjectile5.velocity =  transform.TransformDirection(new Vector3(0, 0, speed));
+				Instantiate(Muzzle, point.transform.position, transform.rotation);
+				timer=1;
+			}
+		}
+	}
+}

@@ -1,0 +1,93 @@
+using UnityEngine;
+
+public class Level3Robot4Shoot : MonoBehaviour {
+	public float speed;
+	public GameObject Muzzle;
+	public Rigidbody bullet;
+	public GameObject player;
+	public GameObject point;
+	public float timer;
+	public Transform target;
+	// Use this for initialization
+	void Start () {
+		timer=4;
+		speed=105;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(Level3Robot4.isfiring==true && Level3Robot4.distance4>70&&Level3Robot4.distance4<=85)
+		{
+			speed=275;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity=transform.TransformDirection(new Vector3(0,0,speed));
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer=1;
+			}
+		} 
+		if(Level3Robot4.distance4>60&&Level3Robot4.distance4<=70&&Level3Robot4.isfiring==true)
+		{
+			
+			speed=255;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity=transform.TransformDirection(new Vector3(0,0,speed));
+				
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer=1;
+			}
+		}
+		if(Level3Robot4.distance4>=40&&Level3Robot4.distance4<=60&&Level3Robot4.isfiring==true)
+		{
+			
+			speed=248;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity=transform.TransformDirection(new Vector3(0,0,speed));
+				
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer=1;
+			}
+			
+		}
+		if(Level3Robot4.distance4>25&&Level3Robot4.distance4<40&&Level3Robot4.isfiring==true)
+		{
+			
+			speed=225;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity=transform.TransformDirection(new Vector3(0,0,speed));
+				
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer=1;
+			}
+			
+		}
+		if(Level3Robot4.distance4>0 && Level3Robot4.distance4<=25 && Level3Robot4.isfiring==true)
+		{
+			
+			speed=210;
+			timer-=Time.deltaTime;
+			if(timer<=0)
+			{
+				Rigidbody clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity=transform.TransformDirection(new Vector3(0,0,speed));
+				
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer=1;
+			}
+			
+		}
+		
+	}
+}

@@ -1,0 +1,95 @@
+using UnityEngine;
+
+public class robot2LevelOneShoot : MonoBehaviour {
+	public float speed;
+	public GameObject Muzzle;
+	public Rigidbody bullet;
+	public GameObject player;
+	public GameObject point;
+	public float timer;
+	public Transform target;          
+
+	
+	// Use this for initialization
+	void Start () {
+		timer = 4;
+		speed = 105;
+		}
+	
+	// Update is called once per frame
+	void Update () {
+	                        
+		if(robot2LevelOne.isfiring && robot2LevelOne.distance4 > 70 && robot2LevelOne.distance4 <=85 )
+		{
+			speed = 275;
+			timer -= Time.deltaTime;
+
+			if (timer <= 0) {
+				Rigidbody shootbullet = Instantiate (bullet, point.transform.position, transform.rotation)as Rigidbody;
+				shootbullet.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+                    
+				Instantiate(Muzzle,point.transform.position, transform.rotation);
+				timer = 1;
+			}
+                 
+		}
+
+		if (robot2LevelOne.distance4 > 60 && robot2LevelOne.distance4 <= 70 && robot2LevelOne.isfiring ) {
+			speed = 255;
+
+			timer -= Time.deltaTime;
+			
+			if (timer <= 0) {
+				Rigidbody shootbullet = Instantiate (bullet, point.transform.position, transform.rotation)as Rigidbody;
+				shootbullet.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+				
+				Instantiate(Muzzle,point.transform.position, transform.rotation);
+				
+				timer = 1;
+			}
+		}
+
+		if (robot2LevelOne.distance4 >= 40 && robot2LevelOne.distance4 <= 60 && robot2LevelOne.isfiring ) {
+			speed = 248;
+			timer -= Time.deltaTime;
+			
+			if (timer <= 0) {
+				
+				Rigidbody shootbullet = Instantiate (bullet, point.transform.position, transform.rotation)as Rigidbody;
+				shootbullet.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+				
+				Instantiate(Muzzle,point.transform.position, transform.rotation);
+				
+				timer = 1;
+			}
+		}
+
+		if (robot2LevelOne.distance4 > 25 && robot2LevelOne.distance4 < 40 && robot2LevelOne.isfiring ) {
+			speed = 225;
+			timer -= Time.deltaTime;
+			
+			if (timer <= 0) {
+				Rigidbody shootbullet = Instantiate (bullet, point.transform.position, transform.rotation)as Rigidbody;
+				shootbullet.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+				
+				Instantiate(Muzzle,point.transform.position, transform.rotation);
+				timer = 1;
+			}
+		}
+
+		if (robot2LevelOne.distance4 > 0 && robot2LevelOne.distance4 <= 25 && robot2LevelOne.isfiring ) {
+			speed = 210;
+			timer -= Time.deltaTime;
+			
+			if (timer <= 0) {
+				
+				Rigidbody shootbullet = Instantiate (bullet, point.transform.position, transform.rotation)as Rigidbody;
+				shootbullet.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+				
+				Instantiate(Muzzle,point.transform.position, transform.rotation);
+				
+				timer = 1;
+			}
+		}
+	}
+}
