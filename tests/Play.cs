@@ -1,0 +1,56 @@
+// Starts each test as the start does: the start's scenes, registered anew, with the engine's and
+// the game's shared state as a new run has it. Scripts that throw fail the test.
+using System;
+using System.IO;
+using System.Linq;
+using Example;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Play : IDisposable
+{
+    static Play() { Console.SetError(TextWriter.Null); }
+
+    protected Play()
+    {
+        Scenes.Register();
+        Scenes.spawns.Clear();
+        Scenes.playerController = typeof(RobotControlLevel1);
+        PlayerPrefs.DeleteAll();
+        Input.Reset();
+        Time.timeScale = 1;
+        Engine.quitRequested = false;
+        Engine.errors.Clear();
+    }
+
+    public void Dispose() { Assert.Empty(Engine.errors); }
+
+    protected static void Load(int scene) { Engine.LoadScene(scene); }
+
+    protected static void Frames(int count)
+    {
+        for (int i = 0; i < count; i++) Engine.Frame();
+    }
+
+    protected static void Seconds(float seconds) { Frames((int)Math.Round(seconds / Engine.step)); }
+
+    protected static bool Shows(string text) { return GUI.drawn.Any(d => d.text == text); }
+
+    // Clicks the middle of the button drawn last frame with this text, and runs the frame.
+    protected static void Click(string text)
+    {
+        Rect r = GUI.drawn.Last(d => d.kind == "Button" && d.text == text).rect;
+        GUI.Click(r.x + r.width / 2, r.y + r.height / 2);
+        Frames(1);
+    }
+
+    protected static void ClickAt(Rect r)
+    {
+        GUI.Click(r.x + r.width / 2, r.y + r.height / 2);
+        Frames(1);
+    }
+
+    protected static T Get<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
+}
