@@ -138,5 +138,11 @@ public class Legs_Med : MonoBehaviour
 		
 		
 	}
-	
+
+	// A hit by the player's bullet or rocket starts the death state in Update.
+	void OnCollisionEnter(Collision col)
+	{
+		if(col.gameObject.tag == "Bullet" || col.gameObject.tag == "Rocket")
+			firstshoot++;
+	}
 }

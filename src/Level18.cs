@@ -112,4 +112,11 @@ public GameObject scorer;
 		}
 		
 	}
+
+	// A hit by the player's bullet or rocket starts the death state in Update.
+	void OnCollisionEnter(Collision col)
+	{
+		if(col.gameObject.tag == "Bullet" || col.gameObject.tag == "Rocket")
+			firstshoot++;
+	}
 }

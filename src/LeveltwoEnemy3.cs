@@ -119,8 +119,8 @@ public class LeveltwoEnemy3 : MonoBehaviour {
 			anim.SetBool("Isidle" , true);
 			anim.SetBool("IsWalkBack" , false);
 		}
-		// Nothing in this class raises firstshoot, and the patrol and idle branches need it at 0,
-		// so from here on the enemy only plays the dead state.
+		// OnCollisionEnter raises firstshoot, and the patrol and idle branches need it at 0, so
+		// from here on the enemy only plays the dead state.
 		if(firstshoot >= 1f)
 		{
 			isfiring = false;
@@ -140,5 +140,12 @@ public class LeveltwoEnemy3 : MonoBehaviour {
 				togglegamescore = false;
 			}
 		}
+	}
+
+	// A hit by the player's bullet or rocket starts the death state in Update.
+	void OnCollisionEnter(Collision col)
+	{
+		if(col.gameObject.tag == "Bullet" || col.gameObject.tag == "Rocket")
+			firstshoot++;
 	}
 }

@@ -24,13 +24,12 @@ public class RocktLineRenderer : MonoBehaviour
         {
             if (shot.collider)
             {
-                // When the ray hits nothing, the line keeps its previous length.
                 laserRender.SetPosition(1, new Vector3(0f, 0f, shot.distance));
             }
-            else
-            {
-                laserRender.SetPosition(1, new Vector3(0f, 0f, 5000f));
-            }
+        }
+        else
+        {
+            laserRender.SetPosition(1, new Vector3(0f, 0f, 5000f));
         }
     }
 }

@@ -140,4 +140,11 @@ public class TeamRobo1 : MonoBehaviour {
 			}
 		}
 	}
+
+	// A hit by the player's bullet or rocket starts the death state in Update.
+	void OnCollisionEnter(Collision col)
+	{
+		if(col.gameObject.tag == "Bullet" || col.gameObject.tag == "Rocket")
+			firstshoot++;
+	}
 }
