@@ -1,6 +1,7 @@
 // Starts each test as the start does: the start's scenes, registered anew, with the engine's and
 // the game's shared state as a new run has it. Scripts that throw fail the test.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Example;
@@ -36,6 +37,23 @@ public abstract class Play : IDisposable
 
     protected static void Seconds(float seconds) { Frames((int)Math.Round(seconds / Engine.step)); }
 
+    // The clones of a prefab that appear over the given time, each with the seconds it appeared at.
+    protected static List<(float at, GameObject clone)> Spawned(string prefab, float seconds)
+    {
+        var known = Engine.Objects.ToList();
+        var seen = new List<(float, GameObject)>();
+        for (int frame = 1; frame <= Math.Round(seconds / Engine.step); frame++)
+        {
+            Frames(1);
+            foreach (GameObject g in Engine.Objects.Except(known).ToArray())
+            {
+                known.Add(g);
+                if (g.name == prefab + "(Clone)") seen.Add((frame * Engine.step, g));
+            }
+        }
+        return seen;
+    }
+
     protected static bool Shows(string text) { return GUI.drawn.Any(d => d.text == text); }
 
     // Clicks the middle of the button drawn last frame with this text, and runs the frame.
@@ -50,6 +68,11 @@ public abstract class Play : IDisposable
     {
         GUI.Click(r.x + r.width / 2, r.y + r.height / 2);
         Frames(1);
+    }
+
+    protected static void Near(Vector3 expected, Vector3 actual)
+    {
+        Assert.True(Vector3.Distance(expected, actual) < 0.01f, "expected " + expected + ", got " + actual);
     }
 
     protected static T Get<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
