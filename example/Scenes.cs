@@ -16,7 +16,8 @@ namespace Example
         public static readonly Dictionary<int, List<(string name, float x, float z, Type[] scripts)>> spawns =
             new Dictionary<int, List<(string, float, float, Type[])>>();
 
-        static GameObject bullet, rocket, round, effect;
+        // The prefabs: the player's bullet and rocket, the enemies' round, an effect.
+        public static GameObject bullet, rocket, round, effect;
 
         public static void Register()
         {

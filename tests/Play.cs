@@ -22,6 +22,8 @@ public abstract class Play : IDisposable
         PlayerPrefs.DeleteAll();
         Input.Reset();
         Time.timeScale = 1;
+        Screen.width = 1280;
+        Screen.height = 800;
         Engine.quitRequested = false;
         Engine.errors.Clear();
     }
