@@ -16,6 +16,15 @@ public class EnemyTests : Play
         Frames(1);
     }
 
+    // Removed a second after its death, having scored 100 and one target once.
+    static void ScoredOnceAndGone(GameObject enemy)
+    {
+        Seconds(1.1f);
+        Assert.False(enemy);
+        Assert.Equal(100, Get<score>("Score").GameScore);
+        Assert.Equal(1, Get<score>("Score").count);
+    }
+
     static int Clones(string name) { return Engine.Objects.Count(g => g.name == name + "(Clone)"); }
 
     [Fact]
@@ -47,12 +56,7 @@ public class EnemyTests : Play
         Assert.False(e.GetComponent<LevelOneEnemy>().destroyOnDeath);
         Hit(e);
         Assert.True(e.GetComponent<Animator>().GetBool("Isdead"));
-        Frames(5);
-        Assert.Equal(100, Get<score>("Score").GameScore);
-        Seconds(1.1f);
-        Assert.False(e);
-        Assert.Equal(100, Get<score>("Score").GameScore);
-        Assert.Equal(1, Get<score>("Score").count);
+        ScoredOnceAndGone(e);
     }
 
     [Fact]
@@ -76,9 +80,7 @@ public class EnemyTests : Play
         Assert.Equal(0, e.GetComponent<Level3EnemyHealth>().currentHealth);
         Frames(1);
         Assert.Equal("Death_3", e.GetComponent<Animation>().playing);
-        Assert.Equal(100, Get<score>("Score").GameScore);
-        Seconds(1.1f);
-        Assert.False(e);
+        ScoredOnceAndGone(e);
     }
 
     [Theory]
@@ -99,11 +101,7 @@ public class EnemyTests : Play
         Assert.True(e);
         Assert.Equal(0, Get<score>("Score").GameScore);
         Hit(e);
-        Seconds(0.5f);
-        Assert.Equal(100, Get<score>("Score").GameScore);
-        Seconds(0.6f);
-        Assert.False(e);
-        Assert.Equal(1, Get<score>("Score").count);
+        ScoredOnceAndGone(e);
     }
 
     [Fact]

@@ -73,12 +73,7 @@ public class HudTests : Play
         Load(2);
         Seconds(120f);
         Assert.True(Shows("Time: 10"));
-        Seconds(9.9f);
-        Assert.False(end2.isOver);
-        Seconds(0.2f);
-        Assert.True(end2.isOver);
-        Frames(1);
-        Assert.True(Shows(" Game Over "));
+        GameOverAfter(10f);
     }
 
     [Fact]

@@ -72,6 +72,17 @@ public abstract class Play : IDisposable
         Frames(1);
     }
 
+    // The game ends with its panel after this long, not before.
+    protected static void GameOverAfter(float seconds)
+    {
+        Seconds(seconds - 0.1f);
+        Assert.False(end2.isOver);
+        Seconds(0.2f);
+        Assert.True(end2.isOver);
+        Frames(1);
+        Assert.True(Shows(" Game Over "));
+    }
+
     protected static void Near(Vector3 expected, Vector3 actual)
     {
         Assert.True(Vector3.Distance(expected, actual) < 0.01f, "expected " + expected + ", got " + actual);

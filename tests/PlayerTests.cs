@@ -150,11 +150,6 @@ public class PlayerTests : Play
         Assert.True(Health.PlayerDead);
         Assert.True(Flag("Isdead"));
         Assert.Equal(3, Engine.Objects.Count(g => g.name == "Explosion(Clone)"));
-        Seconds(2.9f);
-        Assert.False(end2.isOver);
-        Seconds(0.2f);
-        Assert.True(end2.isOver);
-        Frames(1);
-        Assert.True(Shows(" Game Over "));
+        GameOverAfter(3f);
     }
 }
