@@ -82,7 +82,7 @@ namespace Example
                 if (g.GetComponent<Animation>()?.playing is string clip) o.Append(" playing ").Append(clip);
                 if (g.transform is RectTransform rt) o.Append(" size ").Append(F(rt.sizeDelta.x)).Append('x').Append(F(rt.sizeDelta.y));
                 if (g.GetComponent<LineRenderer>() is LineRenderer line) o.Append(" line ").Append(F(line.GetPosition(1).z));
-                if (g.GetComponent<Renderer>() is Renderer r && r.material.color.ToString() != Color.white.ToString()) o.Append(" color ").Append(r.material.color);
+                if (g.GetComponent<Renderer>() is Renderer r && !r.material.color.Equals(Color.white)) o.Append(" color ").Append(r.material.color);
                 if (!g.activeInHierarchy) o.Append(" inactive");
                 o.Append('\n');
             }
