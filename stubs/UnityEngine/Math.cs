@@ -11,8 +11,6 @@ namespace UnityEngine
 
         public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 
-        public static int Clamp(int value, int min, int max) { return value < min ? min : value > max ? max : value; }
-
         // Unity rounds halves to the even number, as Math.Round does.
         public static int RoundToInt(float f) { return (int)Math.Round(f); }
     }
@@ -23,7 +21,6 @@ namespace UnityEngine
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-        public static Vector2 zero { get { return new Vector2(0, 0); } }
         public static Vector2 right { get { return new Vector2(1, 0); } }
         public static Vector2 up { get { return new Vector2(0, 1); } }
 
@@ -31,14 +28,11 @@ namespace UnityEngine
         public static Vector2 Min(Vector2 a, Vector2 b) { return new Vector2(Math.Min(a.x, b.x), Math.Min(a.y, b.y)); }
 
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-        public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
         public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
         public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
 
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-
-        public override string ToString() { return "(" + x + ", " + y + ")"; }
     }
 
     public struct Vector3

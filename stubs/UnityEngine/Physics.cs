@@ -27,7 +27,6 @@ namespace UnityEngine
     {
         public Collider collider { get; internal set; }
         public float distance { get; internal set; }
-        public Vector3 point { get; internal set; }
     }
 
     public static class Physics
@@ -104,7 +103,7 @@ namespace UnityEngine
                 float t = -b - (float)Math.Sqrt(disc);
                 if (t < 0 || t >= best) continue;
                 best = t;
-                hitInfo = new RaycastHit { collider = c, distance = t, point = origin + d * t };
+                hitInfo = new RaycastHit { collider = c, distance = t };
             }
             return hitInfo.collider != null;
         }
