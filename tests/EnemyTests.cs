@@ -25,8 +25,6 @@ public class EnemyTests : Play
         Assert.Equal(1, Get<score>("Score").count);
     }
 
-    static int Clones(string name) { return Engine.Objects.Count(g => g.name == name + "(Clone)"); }
-
     [Fact]
     public void TheLevelOneEnemyPatrolsThenChasesFiresAndHurtsWithinThirty()
     {
@@ -39,7 +37,7 @@ public class EnemyTests : Play
         e.transform.position = new Vector3(0, 0, 20);
         Frames(2);
         Assert.True(Health.currentHealth < 100);
-        Assert.True(Clones("EnemyRound") > 0);
+        Assert.NotEmpty(Clones("EnemyRound"));
         Assert.True(e.transform.position.z < 20);
     }
 

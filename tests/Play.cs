@@ -39,6 +39,9 @@ public abstract class Play : IDisposable
 
     protected static void Seconds(float seconds) { Frames((int)Math.Round(seconds / Engine.step)); }
 
+    // The prefab's copies now in the scene.
+    protected static GameObject[] Clones(string prefab) { return Engine.Objects.Where(g => g.name == prefab + "(Clone)").ToArray(); }
+
     // The clones of a prefab that appear over the given time, each with the seconds it appeared at.
     protected static List<(float at, GameObject clone)> Spawned(string prefab, float seconds)
     {
@@ -47,10 +50,10 @@ public abstract class Play : IDisposable
         for (int frame = 1; frame <= Math.Round(seconds / Engine.step); frame++)
         {
             Frames(1);
-            foreach (GameObject g in Engine.Objects.Except(known).ToArray())
+            foreach (GameObject g in Clones(prefab).Except(known))
             {
                 known.Add(g);
-                if (g.name == prefab + "(Clone)") seen.Add((frame * Engine.step, g));
+                seen.Add((frame * Engine.step, g));
             }
         }
         return seen;

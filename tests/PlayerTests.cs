@@ -10,10 +10,7 @@ public class PlayerTests : Play
 
     static bool Flag(string name) { return Player.GetComponent<Animator>().GetBool(name); }
 
-    static Rigidbody[] Clones(string name)
-    {
-        return Engine.Objects.Where(g => g.name == name + "(Clone)").Select(g => g.GetComponent<Rigidbody>()).ToArray();
-    }
+    static Vector3 Velocity(GameObject shot) { return shot.GetComponent<Rigidbody>().velocity; }
 
     [Fact]
     public void TheMechTurnsAndWalksWithItsFlagsAndFootsteps()
@@ -49,8 +46,8 @@ public class PlayerTests : Play
         Frames(1);
         Input.SetButton("Fire1", true);
         Frames(1);
-        Rigidbody round = Assert.Single(Clones("Bullet"));
-        Near(new Vector3(0, 0, 300), round.velocity);
+        GameObject round = Assert.Single(Clones("Bullet"));
+        Near(new Vector3(0, 0, 300), Velocity(round));
         Assert.Equal("Bullet", round.tag);
         Seconds(0.9f);
         Assert.Single(Clones("Bullet"));
@@ -61,8 +58,8 @@ public class PlayerTests : Play
         Input.SetButton("Fire1", false);
         Input.SetButton("Fire2", true);
         Frames(1);
-        Rigidbody rocket = Assert.Single(Clones("Rocket"));
-        Near(new Vector3(0, 0, 100), rocket.velocity);
+        GameObject rocket = Assert.Single(Clones("Rocket"));
+        Near(new Vector3(0, 0, 100), Velocity(rocket));
         Seconds(0.9f);
         Assert.Single(Clones("Rocket"));
         Seconds(1f);
@@ -130,7 +127,7 @@ public class PlayerTests : Play
         Input.SetButton("Fire1", true);
         Frames(1);
         Assert.Equal("Attack_1", Player.GetComponent<Animation>().playing);
-        Assert.Equal(6f, Assert.Single(Clones("Bullet")).velocity.magnitude, 2);
+        Assert.Equal(6f, Velocity(Assert.Single(Clones("Bullet"))).magnitude, 2);
         Seconds(0.25f);
         Assert.Single(Clones("Bullet"));
         Seconds(0.1f);
@@ -149,7 +146,7 @@ public class PlayerTests : Play
         Assert.Equal(0f, health.healthBar.sizeDelta.x);
         Assert.True(Health.PlayerDead);
         Assert.True(Flag("Isdead"));
-        Assert.Equal(3, Engine.Objects.Count(g => g.name == "Explosion(Clone)"));
+        Assert.Equal(3, Clones("Explosion").Length);
         GameOverAfter(3f);
     }
 }

@@ -32,7 +32,7 @@ public class ProjectileTests : Play
         Assert.False(round);
         Assert.Equal(98, Health.currentHealth);
         Assert.True(destoryBullet.ishit);
-        Assert.Contains(Engine.Objects, g => g.name == "Explosion(Clone)" && g.transform.position == new Vector3(0, 3, 0));
+        Assert.Contains(Clones("Explosion"), g => g.transform.position == new Vector3(0, 3, 0));
         Load(2);
         Frames(1);
         Assert.False(destoryBullet.ishit);
@@ -48,12 +48,12 @@ public class ProjectileTests : Play
         Animator anim = GameObject.Find("Player").GetComponent<Animator>();
         anim.SetBool("Isdead", false);
         anim.SetBool("IsWalking", true);
-        int effects = Engine.Objects.Count(g => g.name == "Explosion(Clone)");
+        int effects = Clones("Explosion").Length;
         Fire(Scenes.round, 10, -100);
         Frames(10);
         Assert.True(anim.GetBool("Isdead"));
         Assert.False(anim.GetBool("IsWalking"));
-        Assert.Equal(effects, Engine.Objects.Count(g => g.name == "Explosion(Clone)"));
+        Assert.Equal(effects, Clones("Explosion").Length);
     }
 
     [Fact]

@@ -111,12 +111,7 @@ namespace UnityEngine
             if (value) Engine.Awaken(this);
         }
 
-        public T GetComponent<T>() where T : class
-        {
-            foreach (Component c in components)
-                if (c is T found && !c.destroyed) return found;
-            return null;
-        }
+        public T GetComponent<T>() where T : class { return GetComponent(typeof(T)) as T; }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
