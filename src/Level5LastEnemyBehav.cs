@@ -129,7 +129,7 @@ public class Level5LastEnemyBehav : MonoBehaviour {
 			}
 			// Runs after the state branches, so this clip replaces whatever they started this
 			// frame.
-			if(this.gameObject.GetComponent<Level5enemyHealth >().currentHealth <= 0)
+			if(this.gameObject.GetComponent<Level5enemyHealth >().currentHealth <= 10)
 			{
 				this.GetComponent<Animation> ().Play("Death");
 			}

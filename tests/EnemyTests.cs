@@ -82,9 +82,9 @@ public class EnemyTests : Play
     }
 
     [Theory]
-    [InlineData(typeof(Level5enemyBehaviour), typeof(Level3EnemyHealth), "Charge_Hit", 1)]
-    [InlineData(typeof(Level5LastEnemyBehav), typeof(Level5enemyHealth), "Walk", 12)]
-    public void TheLevelFiveEnemiesChaseStrikeAndDieByTheirHealthRule(Type behaviour, Type health, string walk, int bullets)
+    [InlineData(typeof(Level5enemyBehaviour), typeof(Level3EnemyHealth), "Charge_Hit", 1, "Death_1")]
+    [InlineData(typeof(Level5LastEnemyBehav), typeof(Level5enemyHealth), "Walk", 12, "Death")]
+    public void TheLevelFiveEnemiesChaseStrikeAndDieByTheirHealthRule(Type behaviour, Type health, string walk, int bullets, string death)
     {
         Load(2);
         GameObject e = Scenes.Spawn("E", 0, 20, behaviour, health);
@@ -99,6 +99,8 @@ public class EnemyTests : Play
         Assert.True(e);
         Assert.Equal(0, Get<score>("Score").GameScore);
         Hit(e);
+        Frames(1);
+        Assert.Equal(death, e.GetComponent<Animation>().playing);
         ScoredOnceAndGone(e);
     }
 
