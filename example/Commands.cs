@@ -33,7 +33,7 @@ namespace Example
                 case "show": return Show();
                 case "click": GUI.Click(Number(a[1]), Number(a[2])); return "";
                 case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), a[1])); return "";
-                case "axis": Input.SetAxis(a[1], Number(a[2])); return "";
+                case "axis": Input.SetAxis(string.Join(" ", a, 1, a.Length - 2), Number(a[a.Length - 1])); return "";
                 case "button": Input.SetButton(a[1], a[2] == "1"); return "";
                 case "player": Scenes.playerController = Script(a[1]); return "";
                 case "spawn":
