@@ -150,6 +150,12 @@ namespace Example
                 mech.bulletSpawn1 = gun.transform;
             }
 
+            // The city's building, off the player's line of fire: 30 to its left.
+            GameObject building = Make("Building", typeof(Renderer), typeof(buliding));
+            building.tag = "Terrain";
+            building.transform.position = new Vector3(-30, 0, 0);
+            building.AddComponent<Collider>().radius = 5;
+
             GameObject cam = Make("Main Camera", typeof(CameraControll));
             cam.transform.position = new Vector3(0, 5, -10);
             cam.GetComponent<CameraControll>().target = player.transform;

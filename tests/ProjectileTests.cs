@@ -7,9 +7,9 @@ using Xunit;
 
 public class ProjectileTests : Play
 {
-    static GameObject Fire(GameObject prefab, float z, float speed)
+    static GameObject Fire(GameObject prefab, float z, float speed, float x = 0)
     {
-        var shot = (GameObject)Object.Instantiate(prefab, new Vector3(0, 0, z), Quaternion.identity);
+        var shot = (GameObject)Object.Instantiate(prefab, new Vector3(x, 0, z), Quaternion.identity);
         shot.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, speed);
         return shot;
     }
@@ -61,10 +61,9 @@ public class ProjectileTests : Play
     {
         Load(2);
         Frames(1);
-        Solid("Terrain", 30);
         Solid("Enemy", -30);
-        GameObject round = Fire(Scenes.round, 20, 100), toEnemy = Fire(Scenes.round, -20, -100);
-        GameObject bullet = Fire(Scenes.bullet, 20, 100), rocket = Fire(Scenes.rocket, -20, -100);
+        GameObject round = Fire(Scenes.round, 15, -100, x: -30), toEnemy = Fire(Scenes.round, -20, -100);
+        GameObject bullet = Fire(Scenes.bullet, 15, -100, x: -30), rocket = Fire(Scenes.rocket, -20, -100);
         GameObject throughPlayer = Fire(Scenes.bullet, -5, 100), astray = Fire(Scenes.round, 40, 100);
         Frames(15);
         Assert.False(round);

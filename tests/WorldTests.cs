@@ -79,9 +79,8 @@ public class WorldTests : Play
     public void ABuildingTurnsYellow()
     {
         Load(2);
-        GameObject building = Scenes.Spawn("B", 10, 10, typeof(buliding));
         Frames(1);
-        Assert.Equal(Color.yellow, building.GetComponent<Renderer>().material.color);
+        Assert.Contains("Building [Terrain] (-30, 0, 0) color RGBA(1.00, 0.92, 0.02, 1.00)", Commands.Show());
     }
 
     static IEnumerator Count(int[] steps)
