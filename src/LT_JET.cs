@@ -1,8 +1,7 @@
 /*
  * Drives an enemy that walks a loop of three waypoints and stops to face the player within 70
  * units. It plays death once firstshoot reaches 1 and awards points a single time. Distances are
- * recomputed every frame. anim, distance4 and isfiring are static, so all instances write to the
- * same values.
+ * recomputed every frame.
  */
 using UnityEngine;
 
@@ -14,11 +13,11 @@ public class LT_JET : MonoBehaviour {
 	public float distance1;
 	public float distance2;
 	public float distance3;
-	public static Animator anim;
+	public Animator anim;
 	public float firstshoot;
-	public static float distance4;
+	public float distance4;
 	public GameObject player;
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 	public float runspeed;

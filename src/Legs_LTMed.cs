@@ -7,15 +7,15 @@ public class Legs_LTMed: MonoBehaviour
 	public GameObject point3;
 	
 	public float distance3;
-	public static Animator anim;
+	public Animator anim;
 	
-	public static float distance4;
+	public float distance4;
 	public GameObject player;
 
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
-	public static bool isfiring;
+	public bool isfiring;
 	
 	public float speed;
 	public float runspeed;

@@ -9,9 +9,11 @@ public class Legs_LTMedShoot : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	private Legs_LTMed robot;
 	// Use this for initialization
 	void Start () 
 	{
+		robot = GetComponent<Legs_LTMed>();
 		timer = 4.0f;
 		speed = 105f;
 		
@@ -21,7 +23,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 	void Update () 
 	{
 		
-		if(Legs_LTMed.isfiring && Legs_LTMed.distance4 >70f && Legs_LTMed.distance4 <=85f)
+		if(robot.isfiring && robot.distance4 >70f && robot.distance4 <=85f)
 		{  
 			
 			speed = 275f;
@@ -38,7 +40,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 		}
 		
 		
-		if(Legs_LTMed.distance4 >60f&&Legs_LTMed.distance4 <=70f && Legs_LTMed.isfiring)
+		if(robot.distance4 >60f&&robot.distance4 <=70f && robot.isfiring)
 		{  
 			speed = 255f;
 			timer = timer - Time.deltaTime;
@@ -52,7 +54,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 			
 		}
 		
-		if(Legs_LTMed.distance4 >=40f&&Legs_LTMed.distance4 <=60f && Legs_LTMed.isfiring)
+		if(robot.distance4 >=40f&&robot.distance4 <=60f && robot.isfiring)
 		{  
 			speed = 248f;
 			timer = timer - Time.deltaTime;
@@ -66,7 +68,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 			
 		}
 
-		if(Legs_LTMed.distance4 >25f && Legs_LTMed.distance4 <40f && Legs_LTMed.isfiring)
+		if(robot.distance4 >25f && robot.distance4 <40f && robot.isfiring)
 		{  
 			speed = 225f;
 			timer = timer - Time.deltaTime;
@@ -79,7 +81,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 			}
 		}
 		
-		if(Legs_LTMed.distance4 >0f && Legs_LTMed.distance4 <=25f && Legs_LTMed.isfiring)
+		if(robot.distance4 >0f && robot.distance4 <=25f && robot.isfiring)
 		{  
 			speed= 210f;
 			timer = timer - Time.deltaTime;

@@ -10,9 +10,11 @@ public class Legs_LTShoot : MonoBehaviour {
 	
 	public float timer;
 	public Transform target;
+	private Legs_LT robot;
 	// Use this for initialization
 	void Start () 
 	{
+		robot = GetComponent<Legs_LT>();
 		timer = 4.0f;
 		speed = 105f;
 
@@ -22,7 +24,7 @@ public class Legs_LTShoot : MonoBehaviour {
 	void Update () 
 	{
 		
-		if(Legs_LT.isfiring && Legs_LT.distance4 >70f && Legs_LT.distance4 <=85f)
+		if(robot.isfiring && robot.distance4 >70f && robot.distance4 <=85f)
 		{  
 			
 			speed = 275f;
@@ -39,7 +41,7 @@ public class Legs_LTShoot : MonoBehaviour {
 		}
 		
 		
-		if(Legs_LT.distance4 >60f&&Legs_LT.distance4 <=70f && Legs_LT.isfiring)
+		if(robot.distance4 >60f&&robot.distance4 <=70f && robot.isfiring)
 		{  
 			speed = 255f;
 			timer = timer - Time.deltaTime;
@@ -53,7 +55,7 @@ public class Legs_LTShoot : MonoBehaviour {
 			
 		}
 		
-		if(Legs_LT.distance4 >=40f&&Legs_LT.distance4 <=60f && Legs_LT.isfiring)
+		if(robot.distance4 >=40f&&robot.distance4 <=60f && robot.isfiring)
 		{  
 			speed = 248f;
 			timer = timer - Time.deltaTime;
@@ -67,7 +69,7 @@ public class Legs_LTShoot : MonoBehaviour {
 			
 		}
 
-		if(Legs_LT.distance4 >25f && Legs_LT.distance4 <40f && Legs_LT.isfiring)
+		if(robot.distance4 >25f && robot.distance4 <40f && robot.isfiring)
 		{  
 			speed = 225f;
 			timer = timer - Time.deltaTime;
@@ -80,7 +82,7 @@ public class Legs_LTShoot : MonoBehaviour {
 			}
 		}
 		
-		if(Legs_LT.distance4 >0f && Legs_LT.distance4 <=25f && Legs_LT.isfiring)
+		if(robot.distance4 >0f && robot.distance4 <=25f && robot.isfiring)
 		{  
 			speed= 210f;
 			timer = timer - Time.deltaTime;

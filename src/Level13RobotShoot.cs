@@ -9,16 +9,18 @@ public class Level13RobotShoot : MonoBehaviour
 	public GameObject point;
 	public float timer;
 	public Transform target  = null;
+	private Level13Robot robot;
 
 	void  Start () 
 	{
+		robot = GetComponent<Level13Robot>();
 		timer=4f;
 		speed=105;
 	}
 
 	void  Update ()
 	{
-		if(Level13Robot.isfiring==true && Level13Robot.distance4<=85 && Level13Robot.distance4>70) 
+		if(robot.isfiring==true && robot.distance4<=85 && robot.distance4>70) 
 		{
 			speed=275;
 			timer-=Time.deltaTime;
@@ -30,7 +32,7 @@ public class Level13RobotShoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level13Robot.distance4>60 && Level13Robot.distance4<=70 && Level13Robot.isfiring==true) 
+		if(robot.distance4>60 && robot.distance4<=70 && robot.isfiring==true) 
 		{
 			speed=255;
 			timer-=Time.deltaTime;
@@ -42,7 +44,7 @@ public class Level13RobotShoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level13Robot.distance4>=40 && Level13Robot.distance4<=60 && Level13Robot.isfiring==true) 
+		if(robot.distance4>=40 && robot.distance4<=60 && robot.isfiring==true) 
 		{
 			speed=248;
 			timer-=Time.deltaTime;
@@ -54,7 +56,7 @@ public class Level13RobotShoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level13Robot.distance4>25 && Level13Robot.distance4<40 && Level13Robot.isfiring==true) 
+		if(robot.distance4>25 && robot.distance4<40 && robot.isfiring==true) 
 		{
 			speed=225;
 			timer-=Time.deltaTime;
@@ -66,7 +68,7 @@ public class Level13RobotShoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level13Robot.distance4>0 && Level13Robot.distance4<=25 && Level13Robot.isfiring==true) 
+		if(robot.distance4>0 && robot.distance4<=25 && robot.isfiring==true) 
 		{
 			speed=210;
 			timer-=Time.deltaTime;

@@ -9,16 +9,18 @@ public class Level15Shoot : MonoBehaviour
 	public GameObject point;
 	public float timer;
 	public Transform target  = null;
+	private Level15 robot;
 
 	void  Start () 
 	{
+		robot = GetComponent<Level15>();
 		timer=4f;
 		speed=105;
 	}
 
 	void  Update ()
 	{
-		if(Level15.isfiring==true && Level15.distance4<=85 && Level15.distance4>70) 
+		if(robot.isfiring==true && robot.distance4<=85 && robot.distance4>70) 
 		{
 			speed=275;
 			timer-=Time.deltaTime;
@@ -30,7 +32,7 @@ public class Level15Shoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level15.distance4>60 && Level15.distance4<=70 && Level15.isfiring==true) 
+		if(robot.distance4>60 && robot.distance4<=70 && robot.isfiring==true) 
 		{
 			speed=255;
 			timer-=Time.deltaTime;
@@ -42,7 +44,7 @@ public class Level15Shoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level15.distance4>=40 && Level15.distance4<=60 && Level15.isfiring==true) 
+		if(robot.distance4>=40 && robot.distance4<=60 && robot.isfiring==true) 
 		{
 			speed=248;
 			timer-=Time.deltaTime;
@@ -54,7 +56,7 @@ public class Level15Shoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level15.distance4>25 && Level15.distance4<40 && Level15.isfiring==true) 
+		if(robot.distance4>25 && robot.distance4<40 && robot.isfiring==true) 
 		{
 			speed=225;
 			timer-=Time.deltaTime;
@@ -66,7 +68,7 @@ public class Level15Shoot : MonoBehaviour
 				timer=1;
 			}
 		}
-		if(Level15.distance4>0 && Level15.distance4<=25 && Level15.isfiring==true) 
+		if(robot.distance4>0 && robot.distance4<=25 && robot.isfiring==true) 
 		{
 			speed=210;
 			timer-=Time.deltaTime;

@@ -4,11 +4,11 @@ public class Level16 : MonoBehaviour
 {
 	public GameObject point1,point2,point3;
 	public float distance3;
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1,distance2,firstshoot;
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed,runspeed;
 	public int movepoint;
 	public bool togglegamescore;

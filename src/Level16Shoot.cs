@@ -8,8 +8,10 @@ public GameObject player;
 public GameObject point;
 public float timer;
 public Transform target;
+private Level16 robot;
 	void Start ()
 	{
+		robot = GetComponent<Level16>();
 		timer=4f;
 		speed=105f;
 
@@ -17,7 +19,7 @@ public Transform target;
 	
 	void Update ()
 	{
-		if(Level16.isfiring==true && Level16.distance4>70&&Level16.distance4<=85)
+		if(robot.isfiring==true && robot.distance4>70&&robot.distance4<=85)
 		{
 			speed=275f;
 			timer-=Time.deltaTime;
@@ -29,7 +31,7 @@ public Transform target;
 				timer=1;
 			}
 		} 
-		if(Level16.distance4>60&&Level16.distance4<=70&&Level16.isfiring==true)
+		if(robot.distance4>60&&robot.distance4<=70&&robot.isfiring==true)
 		{
 
 			speed=255f;
@@ -43,7 +45,7 @@ public Transform target;
 				timer=1;
 			}
 		}
-		if(Level16.distance4>=40&&Level16.distance4<=60&&Level16.isfiring==true)
+		if(robot.distance4>=40&&robot.distance4<=60&&robot.isfiring==true)
 		{
 			
 			speed=248f;
@@ -58,7 +60,7 @@ public Transform target;
 			}
 
 		}
-		if(Level16.distance4>25&&Level16.distance4<40&&Level16.isfiring==true)
+		if(robot.distance4>25&&robot.distance4<40&&robot.isfiring==true)
 		{
 			
 			speed=225f;
@@ -73,7 +75,7 @@ public Transform target;
 			}
 
 		}
-		if(Level16.distance4>0&&Level16.distance4<=25 && Level16.isfiring==true)
+		if(robot.distance4>0&&robot.distance4<=25 && robot.isfiring==true)
 		{
 			
 			speed=210f;

@@ -7,13 +7,13 @@ public GameObject point2;
 
 public GameObject point3;
 public float distance3;
-public static Animator anim;
-public static float distance4;
+public Animator anim;
+public float distance4;
 public GameObject player;
 public float distance1;
 public float distance2;
 public float firstshoot;
-public static bool isfiring;
+public bool isfiring;
 public float speed;
 public float runspeed;
 public int movepoint;

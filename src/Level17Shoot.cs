@@ -9,7 +9,9 @@ public GameObject player;
 public GameObject point;
 public float timer;
 public Transform target;
+private Level17 robot;
 	void Start () {
+		robot = GetComponent<Level17>();
 		timer=4f;
 		speed=105f;
 
@@ -17,7 +19,7 @@ public Transform target;
 	
 	void Update ()
 	{
-		if(Level17.isfiring==true && Level17.distance4>70&&Level17.distance4<=85)
+		if(robot.isfiring==true && robot.distance4>70&&robot.distance4<=85)
 		{
 			speed=275f;
 			timer-=Time.deltaTime;
@@ -30,7 +32,7 @@ public Transform target;
 				timer=1;
 			}
 		} 
-		if(Level17.distance4>60&&Level17.distance4<=70&&Level17.isfiring==true)
+		if(robot.distance4>60&&robot.distance4<=70&&robot.isfiring==true)
 		{
 			
 			speed=255f;
@@ -44,7 +46,7 @@ public Transform target;
 				timer=1;
 			}
 		}
-		if(Level17.distance4>=40&&Level17.distance4<=60&&Level17.isfiring==true)
+		if(robot.distance4>=40&&robot.distance4<=60&&robot.isfiring==true)
 		{
 		
 			speed=248f;
@@ -59,7 +61,7 @@ public Transform target;
 			}
 			
 		}
-		if(Level17.distance4>25&&Level17.distance4<40&&Level17.isfiring==true)
+		if(robot.distance4>25&&robot.distance4<40&&robot.isfiring==true)
 		{
 			
 			speed=225f;
@@ -74,7 +76,7 @@ public Transform target;
 			}
 			
 		}
-		if(Level17.distance4>0&&Level17.distance4<=25 && Level17.isfiring==true)
+		if(robot.distance4>0&&robot.distance4<=25 && robot.isfiring==true)
 		{
 		
 			speed=210f;

@@ -8,7 +8,9 @@ public GameObject player;
 public GameObject point;
 public float timer;
 public Transform target;
+private Level18 robot;
 	void Start () {
+		robot = GetComponent<Level18>();
 		timer=4f;
 		speed=105f;
 
@@ -16,7 +18,7 @@ public Transform target;
 	
 	void Update ()
 	{
-		if(Level18.isfiring==true && Level18.distance4>70&&Level18.distance4<=85)
+		if(robot.isfiring==true && robot.distance4>70&&robot.distance4<=85)
 		{
 			speed=275f;
 			timer-=Time.deltaTime;
@@ -31,7 +33,7 @@ public Transform target;
 
 			}
 		} 
-		if(Level18.distance4>60&&Level18.distance4<=70&&Level18.isfiring==true)
+		if(robot.distance4>60&&robot.distance4<=70&&robot.isfiring==true)
 		{
 			
 			speed=255f;
@@ -46,7 +48,7 @@ public Transform target;
 
 			}
 		}
-		if(Level18.distance4>=40&&Level18.distance4<=60&&Level18.isfiring==true)
+		if(robot.distance4>=40&&robot.distance4<=60&&robot.isfiring==true)
 		{
 			
 			speed=248f;
@@ -62,7 +64,7 @@ public Transform target;
 			}
 			
 		}
-		if(Level18.distance4>25&&Level18.distance4<40&&Level18.isfiring==true)
+		if(robot.distance4>25&&robot.distance4<40&&robot.isfiring==true)
 		{
 			
 			speed=225f;
@@ -78,7 +80,7 @@ public Transform target;
 			}
 			
 		}
-		if(Level18.distance4>0&&Level18.distance4<=25 && Level18.isfiring==true)
+		if(robot.distance4>0&&robot.distance4<=25 && robot.isfiring==true)
 		{
 			
 			speed=210f;

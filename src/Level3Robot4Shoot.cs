@@ -8,8 +8,10 @@ public class Level3Robot4Shoot : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	private Level3Robot4 robot;
 	// Use this for initialization
 	void Start () {
+		robot = GetComponent<Level3Robot4>();
 		timer=4;
 		speed=105;
 		
@@ -17,7 +19,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Level3Robot4.isfiring==true && Level3Robot4.distance4>70&&Level3Robot4.distance4<=85)
+		if(robot.isfiring==true && robot.distance4>70&&robot.distance4<=85)
 		{
 			speed=275;
 			timer-=Time.deltaTime;
@@ -29,7 +31,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 				timer=1;
 			}
 		} 
-		if(Level3Robot4.distance4>60&&Level3Robot4.distance4<=70&&Level3Robot4.isfiring==true)
+		if(robot.distance4>60&&robot.distance4<=70&&robot.isfiring==true)
 		{
 			
 			speed=255;
@@ -43,7 +45,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 				timer=1;
 			}
 		}
-		if(Level3Robot4.distance4>=40&&Level3Robot4.distance4<=60&&Level3Robot4.isfiring==true)
+		if(robot.distance4>=40&&robot.distance4<=60&&robot.isfiring==true)
 		{
 			
 			speed=248;
@@ -58,7 +60,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 			}
 			
 		}
-		if(Level3Robot4.distance4>25&&Level3Robot4.distance4<40&&Level3Robot4.isfiring==true)
+		if(robot.distance4>25&&robot.distance4<40&&robot.isfiring==true)
 		{
 			
 			speed=225;
@@ -73,7 +75,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 			}
 			
 		}
-		if(Level3Robot4.distance4>0 && Level3Robot4.distance4<=25 && Level3Robot4.isfiring==true)
+		if(robot.distance4>0 && robot.distance4<=25 && robot.isfiring==true)
 		{
 			
 			speed=210;

@@ -1,7 +1,7 @@
 /*
  * Runs a ranged enemy that patrols three waypoints until the object named Player comes within 70
- * units, then stops, faces it and raises the static isfiring flag. LeveltwoEnemy3Shoot reads that
- * flag and the static distance4 to decide when and how fast to fire. When firstshoot reaches 1 or
+ * units, then stops, faces it and raises its isfiring flag. LeveltwoEnemy3Shoot reads that
+ * flag and its distance4 to decide when and how fast to fire. When firstshoot reaches 1 or
  * more, the enemy plays its death state, is destroyed after 1.5 seconds and adds 100 to the score
  * once.
  */
@@ -17,12 +17,12 @@ public class LeveltwoEnemy3 : MonoBehaviour {
 	/// <summary>
 	/// Static, so all instances share one Animator, the one set by the last Start to run.
 	/// </summary>
-	public static Animator anim;
+	public Animator anim;
 	/// <summary>
 	/// Static and rewritten by each instance's Update, so readers see the last instance to update
 	/// this frame.
 	/// </summary>
-	public static float distance4;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
@@ -30,7 +30,7 @@ public class LeveltwoEnemy3 : MonoBehaviour {
 	/// <summary>
 	/// Static signal read by LeveltwoEnemy3Shoot; true only in the facing-the-player state.
 	/// </summary>
-	public static bool  isfiring;
+	public bool  isfiring;
 	public float speed;
 	public float runspeed;
 

@@ -1,8 +1,9 @@
 /*
- * Fires projectiles for the ranged level-two enemy, driven entirely by the static isfiring and
- * distance4 that LeveltwoEnemy3 writes. Each distance band sets its own projectile speed, and all
- * bands share one countdown: 4 seconds before the first shot, then 1 second between shots. The
- * countdown only drains while some band is active, so it pauses whenever the enemy is not firing.
+ * Fires projectiles for the ranged level-two enemy, driven entirely by the isfiring and
+ * distance4 that the LeveltwoEnemy3 on the same object writes. Each distance band sets its own
+ * projectile speed, and all bands share one countdown: 4 seconds before the first shot, then 1
+ * second between shots. The countdown only drains while some band is active, so it pauses
+ * whenever the enemy is not firing.
  */
 using UnityEngine;
 
@@ -18,8 +19,10 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour {
 	/// </summary>
 	public float timer ;
 	public Transform target ;
+	private LeveltwoEnemy3 robot;
 	// Use this for initialization
 	void Start () {
+		robot = GetComponent<LeveltwoEnemy3>();
 
 		timer = 4f;
 		speed =105f;
@@ -29,7 +32,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Farthest band, above 70 and up to 85 units, uses the fastest projectile at 275.
-		if(LeveltwoEnemy3.isfiring == true && LeveltwoEnemy3.distance4 >70f && LeveltwoEnemy3.distance4 <= 85f)
+		if(robot.isfiring == true && robot.distance4 >70f && robot.distance4 <= 85f)
 		{
 			speed =275f;
 			timer -= Time.deltaTime;
@@ -46,7 +49,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour {
 			}
 		}
 		// At exactly 70 units this band applies, since the one above needs more than 70.
-		if(LeveltwoEnemy3.distance4 > 60f && LeveltwoEnemy3.distance4<=70f && LeveltwoEnemy3.isfiring == true)
+		if(robot.distance4 > 60f && robot.distance4<=70f && robot.isfiring == true)
 		{
 			speed = 255f;
 			
@@ -62,7 +65,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour {
 		}
 		// At exactly 60 units this band applies, because the one above needs more than 60; e.g. a
 		// player at 50 gets shots at 248.
-		if(LeveltwoEnemy3.distance4 >= 40f && LeveltwoEnemy3.distance4 <= 60f && LeveltwoEnemy3.isfiring == true)
+		if(robot.distance4 >= 40f && robot.distance4 <= 60f && robot.isfiring == true)
 		{
 			speed = 248f;
 			
@@ -78,7 +81,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour {
 		}
 		// At exactly 40 units the band above applies, so this one covers only the open range above
 		// 25 and below 40.
-		if(LeveltwoEnemy3.distance4 > 25f && LeveltwoEnemy3.distance4 <40 && LeveltwoEnemy3.isfiring == true)
+		if(robot.distance4 > 25f && robot.distance4 <40 && robot.isfiring == true)
 		{
 			speed = 225f;
 			
@@ -94,7 +97,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour {
 		}
 		// Nearest band, above 0 and up to 25 units, uses the slowest speed at 210; the bands never
 		// overlap, so at most one fires per frame.
-		if(LeveltwoEnemy3.distance4 > 0 && LeveltwoEnemy3.distance4 <= 25f && LeveltwoEnemy3.isfiring == true)
+		if(robot.distance4 > 0 && robot.distance4 <= 25f && robot.isfiring == true)
 		{
 			speed =210f;
 			

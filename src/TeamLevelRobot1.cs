@@ -2,7 +2,7 @@
  * Drives one patrolling robot every frame. It measures its distance to three waypoints and to the
  * player, moves on to the next waypoint when close to the current one, and then picks one of three
  * states. Beyond 70 units it walks toward its waypoint. Within 70 units it stops and faces the
- * player, setting the static isfiring flag that TeamLevelRobot1Shoots reads along with the static
+ * player, setting its isfiring flag that TeamLevelRobot1Shoots reads along with its
  * distance4. Once firstshoot reaches 1 it plays the death animation, is destroyed 1.5 seconds
  * later and adds to the score once.
  */
@@ -15,16 +15,16 @@ public class TeamLevelRobot1 : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 	/// <summary>
-	/// anim, distance4 and isfiring are static, so every TeamLevelRobot1 in the scene shares them,
-	/// and they hold whatever the last instance to run Update wrote.
+	/// anim, distance4 and isfiring belong to this robot; its TeamLevelRobot1Shoots reads distance4
+	/// and isfiring.
 	/// </summary>
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed;
 	public float runspeed;
 	public int movepoint;

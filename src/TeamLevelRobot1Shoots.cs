@@ -1,9 +1,8 @@
 /*
  * Fires bullets for a robot once a second while TeamLevelRobot1 reports that it is firing, and
- * picks the bullet speed from the player's distance band. It reads only the static isfiring and
- * distance4 of TeamLevelRobot1, so it follows whichever robot wrote them last. Each shot spawns a
- * bullet Rigidbody at point, sends it along this object's forward axis and spawns the Muzzle
- * effect at the same place.
+ * picks the bullet speed from the player's distance band. It reads only the isfiring and
+ * distance4 of the TeamLevelRobot1 on the same object. Each shot spawns a bullet Rigidbody at
+ * point, sends it along this object's forward axis and spawns the Muzzle effect at the same place.
  */
 using UnityEngine;
 
@@ -16,9 +15,11 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	private TeamLevelRobot1 robot;
 	
 	// Use this for initialization
 	void Start () {
+		robot = GetComponent<TeamLevelRobot1>();
 		// The first shot comes after 4 seconds spent inside a band; every later shot comes 1
 		// second after the one before.
 		timer = 4.0f;
@@ -31,7 +32,7 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 		
 		// The bands do not overlap, so at most one runs per frame and the timer drops only once
 		// per frame. Outside every band the timer pauses without resetting.
-		if(TeamLevelRobot1.isfiring==true && TeamLevelRobot1.distance4 > 70 && TeamLevelRobot1.distance4<=85)
+		if(robot.isfiring==true && robot.distance4 > 70 && robot.distance4<=85)
 		{
 			speed=275.0f;
 			timer-=Time.deltaTime;
@@ -50,7 +51,7 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 		
 		// Nearer players get slower bullets: 255 at 60–70 units, 248 at 40–60, 225 at 25–40 and
 		// 210 at 0–25.
-		if(TeamLevelRobot1.distance4 >  60 &&TeamLevelRobot1.distance4<=70 && TeamLevelRobot1.isfiring==true)
+		if(robot.distance4 >  60 &&robot.distance4<=70 && robot.isfiring==true)
 		{
 			speed=255.0f;
 			timer-=Time.deltaTime;
@@ -64,7 +65,7 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			
 			
 		}
-		if(TeamLevelRobot1.distance4 >= 40 &&TeamLevelRobot1.distance4<=60 && TeamLevelRobot1.isfiring==true)
+		if(robot.distance4 >= 40 &&robot.distance4<=60 && robot.isfiring==true)
 		{
 			speed=248.0f;
 			timer-=Time.deltaTime;
@@ -78,7 +79,7 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			
 			
 		}
-		if(TeamLevelRobot1.distance4 >25  && TeamLevelRobot1.distance4 <40 && TeamLevelRobot1.isfiring==true)
+		if(robot.distance4 >25  && robot.distance4 <40 && robot.isfiring==true)
 		{
 			speed=225.0f;
 			timer-=Time.deltaTime;
@@ -91,7 +92,7 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			}
 			
 		}
-		if(TeamLevelRobot1.distance4 >0 && TeamLevelRobot1.distance4 <=25 && TeamLevelRobot1.isfiring==true)
+		if(robot.distance4 >0 && robot.distance4 <=25 && robot.isfiring==true)
 		{
 			speed=210.0f;
 			timer-=Time.deltaTime;

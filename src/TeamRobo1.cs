@@ -8,16 +8,16 @@ public class TeamRobo1 : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 	/// <summary>
-	/// anim, distance4 and isfiring are static and shared by every TeamRobo1; TeamRobo1Shoot reads
-	/// distance4 and isfiring.
+	/// anim, distance4 and isfiring belong to this robot; its TeamRobo1Shoot reads distance4 and
+	/// isfiring.
 	/// </summary>
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed;
 	public float runspeed;
 	public int movepoint;

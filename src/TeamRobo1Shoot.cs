@@ -1,6 +1,6 @@
 /*
- * Fires bullets for TeamRobo1 once a second while its static isfiring is set, and picks the bullet
- * speed from the band that the static distance4 falls in. Each shot spawns a bullet Rigidbody at
+ * Fires bullets for TeamRobo1 once a second while its isfiring is set, and picks the bullet
+ * speed from the band that its distance4 falls in. Each shot spawns a bullet Rigidbody at
  * point, sends it along this object's forward axis and spawns the Muzzle effect there.
  */
 using UnityEngine;
@@ -14,9 +14,11 @@ public class TeamRobo1Shoot : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	private TeamRobo1 robot;
 	
 	// Use this for initialization
 	void Start () {
+		robot = GetComponent<TeamRobo1>();
 		// The first shot waits for 4 seconds spent inside a band; after each shot the timer is
 		// reset to 1 second.
 		timer = 4.0f;
@@ -29,7 +31,7 @@ public class TeamRobo1Shoot : MonoBehaviour {
 		
 		// The bands do not overlap, so the timer drops at most once per frame. Outside every band
 		// it holds its value.
-		if(TeamRobo1.isfiring==true && TeamRobo1.distance4 > 70 && TeamRobo1.distance4<=85)
+		if(robot.isfiring==true && robot.distance4 > 70 && robot.distance4<=85)
 		{
 			speed=275.0f;
 			timer-=Time.deltaTime;
@@ -47,7 +49,7 @@ public class TeamRobo1Shoot : MonoBehaviour {
 		
 		
 		// Closer players get slower bullets: 255, then 248, 225 and 210 as the distance shrinks.
-		if(TeamRobo1.distance4 >  60 &&TeamRobo1.distance4<=70 && TeamRobo1.isfiring==true)
+		if(robot.distance4 >  60 &&robot.distance4<=70 && robot.isfiring==true)
 		{
 			speed=255.0f;
 			timer-=Time.deltaTime;
@@ -61,7 +63,7 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			
 			
 		}
-		if(TeamRobo1.distance4 >= 40 &&TeamRobo1.distance4<=60 && TeamRobo1.isfiring==true)
+		if(robot.distance4 >= 40 &&robot.distance4<=60 && robot.isfiring==true)
 		{
 			speed=248.0f;
 			timer-=Time.deltaTime;
@@ -75,7 +77,7 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			
 			
 		}
-		if(TeamRobo1.distance4 >25  && TeamRobo1.distance4 <40 && TeamRobo1.isfiring==true)
+		if(robot.distance4 >25  && robot.distance4 <40 && robot.isfiring==true)
 		{
 			speed=225.0f;
 			timer-=Time.deltaTime;
@@ -88,7 +90,7 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			}
 			
 		}
-		if(TeamRobo1.distance4 >0 && TeamRobo1.distance4 <=25 && TeamRobo1.isfiring==true)
+		if(robot.distance4 >0 && robot.distance4 <=25 && robot.isfiring==true)
 		{
 			speed=210.0f;
 			timer-=Time.deltaTime;

@@ -12,8 +12,10 @@ public class jComandoShoot2 : MonoBehaviour
 	public float timer ;
 	
     public Transform target;
+    private jComandoBehavior2 robot;
 
 	void Start(){
+		robot = GetComponent<jComandoBehavior2>();
 
 		timer = 4 ;
 		speed = 105 ;
@@ -23,7 +25,7 @@ public class jComandoShoot2 : MonoBehaviour
 	void Update()
 	{
 
-		if(jComandoBehavior2.isfiring == true && jComandoBehavior2.distance4 > 70 && jComandoBehavior2.distance4 <= 85)
+		if(robot.isfiring == true && robot.distance4 > 70 && robot.distance4 <= 85)
 		{
 			speed = 275 ;
 			
@@ -40,7 +42,7 @@ public class jComandoShoot2 : MonoBehaviour
 			}
 		}
 
-		if(jComandoBehavior2.distance4 > 60 && jComandoBehavior2.distance4 <= 70 && jComandoBehavior2.isfiring)
+		if(robot.distance4 > 60 && robot.distance4 <= 70 && robot.isfiring)
 		{
 			
 			speed = 255 ;
@@ -59,7 +61,7 @@ public class jComandoShoot2 : MonoBehaviour
 			
 		}
 
-		if(jComandoBehavior2.distance4 >= 40 && jComandoBehavior2.distance4 <= 60 && jComandoBehavior2.isfiring)
+		if(robot.distance4 >= 40 && robot.distance4 <= 60 && robot.isfiring)
 		{
 			
 			speed = 248 ;
@@ -78,7 +80,7 @@ public class jComandoShoot2 : MonoBehaviour
 			
 		}
 
-		if(jComandoBehavior2.distance4 > 25 && jComandoBehavior2.distance4 < 40 && jComandoBehavior2.isfiring)
+		if(robot.distance4 > 25 && robot.distance4 < 40 && robot.isfiring)
 		{
 			
 			speed = 225 ;
@@ -97,7 +99,7 @@ public class jComandoShoot2 : MonoBehaviour
 			
 		}
 
-		if(jComandoBehavior2.distance4 > 0 && jComandoBehavior2.distance4 <= 25 && jComandoBehavior2.isfiring)
+		if(robot.distance4 > 0 && robot.distance4 <= 25 && robot.isfiring)
 		{
 			
 			speed = 210 ;

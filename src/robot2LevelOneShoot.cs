@@ -8,10 +8,12 @@ public class robot2LevelOneShoot : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;          
+	private robot2LevelOne robot;
 
 	
 	// Use this for initialization
 	void Start () {
+		robot = GetComponent<robot2LevelOne>();
 		timer = 4;
 		speed = 105;
 		}
@@ -19,7 +21,7 @@ public class robot2LevelOneShoot : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	                        
-		if(robot2LevelOne.isfiring && robot2LevelOne.distance4 > 70 && robot2LevelOne.distance4 <=85 )
+		if(robot.isfiring && robot.distance4 > 70 && robot.distance4 <=85 )
 		{
 			speed = 275;
 			timer -= Time.deltaTime;
@@ -34,7 +36,7 @@ public class robot2LevelOneShoot : MonoBehaviour {
                  
 		}
 
-		if (robot2LevelOne.distance4 > 60 && robot2LevelOne.distance4 <= 70 && robot2LevelOne.isfiring ) {
+		if (robot.distance4 > 60 && robot.distance4 <= 70 && robot.isfiring ) {
 			speed = 255;
 
 			timer -= Time.deltaTime;
@@ -49,7 +51,7 @@ public class robot2LevelOneShoot : MonoBehaviour {
 			}
 		}
 
-		if (robot2LevelOne.distance4 >= 40 && robot2LevelOne.distance4 <= 60 && robot2LevelOne.isfiring ) {
+		if (robot.distance4 >= 40 && robot.distance4 <= 60 && robot.isfiring ) {
 			speed = 248;
 			timer -= Time.deltaTime;
 			
@@ -64,7 +66,7 @@ public class robot2LevelOneShoot : MonoBehaviour {
 			}
 		}
 
-		if (robot2LevelOne.distance4 > 25 && robot2LevelOne.distance4 < 40 && robot2LevelOne.isfiring ) {
+		if (robot.distance4 > 25 && robot.distance4 < 40 && robot.isfiring ) {
 			speed = 225;
 			timer -= Time.deltaTime;
 			
@@ -77,7 +79,7 @@ public class robot2LevelOneShoot : MonoBehaviour {
 			}
 		}
 
-		if (robot2LevelOne.distance4 > 0 && robot2LevelOne.distance4 <= 25 && robot2LevelOne.isfiring ) {
+		if (robot.distance4 > 0 && robot.distance4 <= 25 && robot.isfiring ) {
 			speed = 210;
 			timer -= Time.deltaTime;
 			

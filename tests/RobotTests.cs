@@ -23,16 +23,22 @@ public class RobotTests : Play
         return Spawned("EnemyRound", seconds).Select(s => (s.at, s.clone.GetComponent<Rigidbody>().velocity)).ToList();
     }
 
+    // The player's gun fires one round, and it flies for ten frames.
+    static void FireOneRound()
+    {
+        Input.SetButton("Fire1", true);
+        Frames(1);
+        Input.SetButton("Fire1", false);
+        Frames(10);
+    }
+
     [Theory, MemberData(nameof(Robots))]
     public void APlayerBulletKillsTheRobotForOneTargetOnce(Type robot, Type shoot)
     {
         Load(2);
         GameObject r = Scenes.Spawn("R", 0, 30, robot, shoot);
         Frames(1);
-        Input.SetButton("Fire1", true);
-        Frames(1);
-        Input.SetButton("Fire1", false);
-        Frames(10);
+        FireOneRound();
         Assert.True(r.GetComponent<Animator>().GetBool("Isdead"));
         Assert.False(r.GetComponent<Animator>().GetBool("Isidle"));
         Seconds(1.3f);
@@ -65,6 +71,23 @@ public class RobotTests : Play
         Assert.Empty(Fired(6f));
         Assert.NotEqual(new Vector3(0, 0, 75), r.transform.position);
         Assert.True(r.GetComponent<Animator>().GetBool("IsWalking"));
+    }
+
+    [Theory, MemberData(nameof(Robots))]
+    public void EachRobotOfAClassKeepsItsOwnRangeAndAnimator(Type robot, Type shoot)
+    {
+        Load(2);
+        GameObject near = Scenes.Spawn("N", 0, 50, robot, shoot);
+        GameObject far = Scenes.Spawn("F", 0, 80, robot, shoot);
+        Assert.Single(Fired(4.1f));
+        Assert.NotEmpty(near.GetComponent<Animator>().On);
+        Assert.True(far.GetComponent<Animator>().GetBool("IsWalking"));
+        FireOneRound();
+        Assert.True(near.GetComponent<Animator>().GetBool("Isdead"));
+        Assert.False(far.GetComponent<Animator>().GetBool("Isdead"));
+        Seconds(2f);
+        Assert.False(near);
+        Assert.True(far.GetComponent<Animator>().GetBool("IsWalking"));
     }
 
     [Theory]
