@@ -16,7 +16,7 @@ public class Level3EnemyBehaviour : MonoBehaviour {
 	public float distance2;
 
 	public float firstshoot;
-	public static bool attacking;
+	public bool attacking;
 	
 	public float speed;
 	public float runspeed;
@@ -91,11 +91,12 @@ public class Level3EnemyBehaviour : MonoBehaviour {
            }
 		else if (firstshoot>=0  && distance4 < 5 && GetComponent<Level3EnemyHealth>().currentHealth>0) { 
 		GetComponent<Animation>().Play("Attack_1");
+				if(!attacking)
+					player.GetComponent<Health>().TakeDamage(1); // attack distance
 				attacking=true;
 				timerss-=Time.deltaTime;				
 				transform.position=Vector3.MoveTowards(transform.position,player.transform.position,speed*Time.deltaTime);	
 				transform.LookAt(player.transform.position);
-				player.GetComponent<Health>().TakeDamage(1); // attack distance
 			}
 		if(GetComponent<Level3EnemyHealth>().currentHealth<=0)
 		{

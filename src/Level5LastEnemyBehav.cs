@@ -19,10 +19,10 @@ public class Level5LastEnemyBehav : MonoBehaviour {
 	public float distance2;
 	public float firstshoot;
 	/// <summary>
-	/// Static, so one flag is shared by every instance of this class; attack frames set it and
-	/// patrol frames or the timerss countdown clear it.
+	/// Set by a strike; patrol frames or the timerss countdown clear it, which lets the next strike
+	/// go.
 	/// </summary>
-	public static bool  attacking;
+	public bool  attacking;
 	public float speed;
 	public float runspeed;
 
@@ -115,16 +115,16 @@ public class Level5LastEnemyBehav : MonoBehaviour {
 			else if(firstshoot >= 0 && distance4 < 5 && this.gameObject.GetComponent<Level5enemyHealth >().currentHealth >0)
 			{
 				// Melee band under 5 units while health is above zero; TakeDamage(1) is called
-				// once per frame here, so at 60 frames per second it runs 60 times a second.
+				// once each time the timerss second starts over.
 				this.GetComponent<Animation> ().Play("Attack_1");
+				if(!attacking)
+					player.GetComponent<Health >().TakeDamage(1);
 				attacking = true;
 				// The timer only drains while in melee range, so attacking clears after about one
 				// second of time spent there.
 				timerss -= Time.deltaTime;
 				this.transform.position = Vector3.MoveTowards(this.transform.position , player.transform.position, speed*Time.deltaTime);
 				this.transform.LookAt(player.transform.position);
-
-				player.GetComponent<Health >().TakeDamage(1);
 				
 			}
 			// Runs after the state branches, so this clip replaces whatever they started this

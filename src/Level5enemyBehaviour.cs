@@ -2,8 +2,7 @@
  * Runs the same three-waypoint patrol, chase and melee logic as the other level-five behaviour,
  * using the Charge_Hit clip for all movement and Death_1 for death. It reads its health from a
  * Level3EnemyHealth component that must be on the same object, because Update fetches it every
- * frame. The static attacking flag belongs to this class alone and is shared by all of its
- * instances.
+ * frame. Each enemy strikes once a second while in melee range, gated by its attacking flag.
  */
 using UnityEngine;
 
@@ -19,10 +18,9 @@ public class Level5enemyBehaviour : MonoBehaviour {
 	public float distance2;
 	public float firstshoot;
 	/// <summary>
-	/// Shared by every instance of this class; written by melee frames, patrol frames and the timer
-	/// reset.
+	/// Set by a strike; cleared by patrol frames and the timer reset, which lets the next strike go.
 	/// </summary>
-	public static bool  attacking;
+	public bool  attacking;
 	public float speed;
 	public float runspeed;
 
@@ -115,14 +113,14 @@ public class Level5enemyBehaviour : MonoBehaviour {
 			else if(firstshoot >= 0 && distance4 < 5 && this.gameObject.GetComponent<Level3EnemyHealth >().currentHealth >0)
 			{
 				// Under 5 units with health above zero, TakeDamage(1) is called on the player's
-				// Health once per frame.
+				// Health once each time the timerss second starts over.
 				this.GetComponent<Animation> ().Play("Attack_1");
+				if(!attacking)
+					player.GetComponent<Health >().TakeDamage(1);
 				attacking = true;
 				timerss -= Time.deltaTime;
 				this.transform.position = Vector3.MoveTowards(this.transform.position , player.transform.position, speed*Time.deltaTime);
 				this.transform.LookAt(player.transform.position);
-
-				player.GetComponent<Health >().TakeDamage(1);
 				
 			}
 			// The death clip is played after the branches above, so it overrides them while health
@@ -131,7 +129,7 @@ public class Level5enemyBehaviour : MonoBehaviour {
 			{
 				this.GetComponent<Animation> ().Play("Death_1");
 			}
-			// Once a second of melee time has passed, the shared flag is cleared and the countdown
+			// Once a second of melee time has passed, the flag is cleared and the countdown
 			// refilled.
 			if(timerss <= 0)
 			{

@@ -1,10 +1,8 @@
 /*
  * Drives a level-one enemy through Animator bools: it patrols three waypoints, then on seeing the
- * player within 30 units walks toward it, firing a projectile and calling TakeDamage(1) each
- * frame. It reads health from a LevelOneEnemy component on the same object and, at 10 or below,
- * switches to the dead state and sets that component's destroyOnDeath so it removes itself. The
- * speed field is shared by movement and fire, so from the first shot on MoveTowards uses 30
- * instead of the 1.5 set in Start.
+ * player within 30 units walks toward it, firing a projectile and calling TakeDamage(1) once a
+ * second. It reads health from a LevelOneEnemy component on the same object and, at 10 or below,
+ * switches to the dead state and sets that component's destroyOnDeath so it removes itself.
  */
 using UnityEngine;
 
@@ -12,10 +10,7 @@ public class LevelOneEnemyBehaviour : MonoBehaviour {
 
 	public GameObject point1;
 	public GameObject point2;
-	/// <summary>
-	/// Static, so every instance drives whichever Animator was assigned last in Start.
-	/// </summary>
-	public static Animator anim;
+	public Animator anim;
 	public GameObject point3;
 	public float distance3;
 
@@ -29,9 +24,9 @@ public class LevelOneEnemyBehaviour : MonoBehaviour {
 	public float distance2;
 	public float firstshoot;
 	/// <summary>
-	/// Static flag shared across instances, set while firing and cleared by patrol or the timer.
+	/// Set by a shot and cleared by patrol or the timer, which lets the next shot go.
 	/// </summary>
-	public static bool  attacking;
+	public bool  attacking;
 	public float speed;
 	public float runspeed;
 
@@ -111,24 +106,23 @@ public class LevelOneEnemyBehaviour : MonoBehaviour {
 					
 				}
 			}
-			else if(firstshoot >= 0 && distance4 < 30 && this.gameObject.GetComponent<LevelOneEnemy >().currentHealth >0)
+			else if(firstshoot >= 0 && distance4 < 30 && this.gameObject.GetComponent<LevelOneEnemy >().currentHealth >10)
 			{
 
-				// Within 30 units and still alive, the enemy walks toward the player, firing on
-				// every frame.
+				// Within 30 units and still alive, the enemy walks toward the player, firing and
+				// striking once each time the timerss second starts over.
 				anim.SetBool("IsWalking" , true);
 				anim.SetBool("Isidle" , false);
 				anim.SetBool("IsWalkBack" , false);
+				if(!attacking)
+				{
+					fire ();
+					player.GetComponent<Health >().TakeDamage(1);
+				}
 				attacking = true;
-				// Called every frame in this band, so shots are limited only by the frame rate,
-				// e.g. 60 a second at 60 frames per second.
-				fire ();
 				timerss -= Time.deltaTime;
 				this.transform.position = Vector3.MoveTowards(this.transform.position , player.transform.position, speed*Time.deltaTime);
 				this.transform.LookAt(player.transform.position);
-				// TakeDamage(1) on the player's Health is also called once per frame, whether or
-				// not a projectile hits.
-				player.GetComponent<Health >().TakeDamage(1);
 				
 			}
 			// Matches the LevelOneEnemy threshold, so both components treat 10 or below as dead.
@@ -170,8 +164,8 @@ public class LevelOneEnemyBehaviour : MonoBehaviour {
 	/// </summary>
 	void fire ()
 	{
-		// Also the movement speed used in Update, which stays at 30 from this call on.
-		speed = 30.0f;
+		// The projectile's own speed; the movement speed in Update stays as it is.
+		float speed = 30.0f;
 		
 		Rigidbody instantiatedProjectile =  Instantiate (bullet, point.transform.position , transform.rotation) as Rigidbody;
 		// TransformDirection turns local forward into world space, so the projectile travels the

@@ -39,6 +39,10 @@ public class EnemyTests : Play
         Assert.True(Health.currentHealth < 100);
         Assert.NotEmpty(Clones("EnemyRound"));
         Assert.True(e.transform.position.z < 20);
+        // One round and one strike a second, closing in at its walking pace.
+        Assert.Equal(2, Spawned("EnemyRound", 2.5f).Count);
+        Assert.True(Health.currentHealth > 90);
+        Assert.True(e.transform.position.z > 15);
     }
 
     [Fact]
@@ -54,6 +58,9 @@ public class EnemyTests : Play
         Assert.False(e.GetComponent<LevelOneEnemy>().destroyOnDeath);
         Hit(e);
         Assert.True(e.GetComponent<Animator>().GetBool("Isdead"));
+        e.transform.position = new Vector3(0, 0, 20);
+        Assert.Empty(Spawned("EnemyRound", 0.5f));
+        Assert.Equal(100, Health.currentHealth);
         ScoredOnceAndGone(e);
     }
 
