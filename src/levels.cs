@@ -373,7 +373,7 @@ public class levels : MonoBehaviour
 			
 			if(GUI.Button(level315,"",level15bgr)){
 				
-				Application.LoadLevel(15);
+				Application.LoadLevel(16);
 			}
 		}
 		else
@@ -384,7 +384,7 @@ public class levels : MonoBehaviour
 			
 			if(GUI.Button(level316,"",level16bgr)){
 				
-				Application.LoadLevel(16);
+				Application.LoadLevel(17);
 			}
 		}
 		else
@@ -395,7 +395,7 @@ public class levels : MonoBehaviour
 			
 			if(GUI.Button(level317,"",level17bgr)){
 				
-				Application.LoadLevel(17);
+				Application.LoadLevel(18);
 			}
 		}
 		else
@@ -406,7 +406,7 @@ public class levels : MonoBehaviour
 			
 			if(GUI.Button(level318,"",level18bgr)){
 				
-				Application.LoadLevel(18);
+				Application.LoadLevel(19);
 			}
 		}
 		else
@@ -417,7 +417,7 @@ public class levels : MonoBehaviour
 			
 			if(GUI.Button(level319,"",level19bgr)){
 				
-				Application.LoadLevel(19);
+				Application.LoadLevel(20);
 			}
 		}
 		else
@@ -428,7 +428,7 @@ public class levels : MonoBehaviour
 			
 			if(GUI.Button(level320,"",level20bgr)){
 				
-				Application.LoadLevel(20);
+				Application.LoadLevel(21);
 			}
 		}
 		else

@@ -98,5 +98,10 @@ public class MenuTests : Play
         Assert.DoesNotContain(GUI.drawn, d => d.kind == "Texture" && d.rect.Equals(Scenes.LevelSlot(1)));
         ClickAt(Scenes.LevelSlot(1));
         Assert.Equal(3, Application.loadedLevel);
+        PlayerPrefs.SetInt("m14", 14);
+        Load(1);
+        Frames(1);
+        ClickAt(Scenes.LevelSlot(14));
+        Assert.Equal(16, Application.loadedLevel);
     }
 }
