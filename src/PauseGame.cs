@@ -98,7 +98,7 @@ public class PauseGame : MonoBehaviour
 
 		{
 
-			if(Application.loadedLevel==0||Application.loadedLevel==2||Application.loadedLevel==3||Application.loadedLevel==4||Application.loadedLevel==5||Application.loadedLevel==6||Application.loadedLevel==7||Application.loadedLevel==8||Application.loadedLevel==9||Application.loadedLevel==10||Application.loadedLevel==11||Application.loadedLevel==12||Application.loadedLevel==13||Application.loadedLevel==14||Application.loadedLevel==15||Application.loadedLevel==16||Application.loadedLevel==17||Application.loadedLevel==18||Application.loadedLevel==19||Application.loadedLevel==20||Application.loadedLevel==21)
+			if(Application.loadedLevel==0||Application.loadedLevel==1||Application.loadedLevel==2||Application.loadedLevel==3||Application.loadedLevel==4||Application.loadedLevel==5||Application.loadedLevel==6||Application.loadedLevel==7||Application.loadedLevel==8||Application.loadedLevel==9||Application.loadedLevel==10||Application.loadedLevel==11||Application.loadedLevel==12||Application.loadedLevel==13||Application.loadedLevel==14||Application.loadedLevel==15||Application.loadedLevel==16||Application.loadedLevel==17||Application.loadedLevel==18||Application.loadedLevel==19||Application.loadedLevel==20||Application.loadedLevel==21)
 			{
 	
 				Time.timeScale=0;
