@@ -14,13 +14,9 @@ public class LeveltwoEnemy3 : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 
-	/// <summary>
-	/// Static, so all instances share one Animator, the one set by the last Start to run.
-	/// </summary>
 	public Animator anim;
 	/// <summary>
-	/// Static and rewritten by each instance's Update, so readers see the last instance to update
-	/// this frame.
+	/// Rewritten by this enemy's Update every frame.
 	/// </summary>
 	public float distance4;
 	public GameObject player;
@@ -28,7 +24,7 @@ public class LeveltwoEnemy3 : MonoBehaviour {
 	public float distance2;
 	public float firstshoot;
 	/// <summary>
-	/// Static signal read by LeveltwoEnemy3Shoot; true only in the facing-the-player state.
+	/// Signal read by LeveltwoEnemy3Shoot; true only in the facing-the-player state.
 	/// </summary>
 	public bool  isfiring;
 	public float speed;
