@@ -83,8 +83,8 @@ public class PauseGame : MonoBehaviour
 
 		//matrix calculate
 
-		float scaleX  = ((float)Screen.width )/ width;
-		float scaleY = ((float)Screen.height )/ height;
+		float scaleX  = Screen.width / width;
+		float scaleY = Screen.height / height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
 
 		if(GUI.Button(pause, string.Empty, pauseBGR))

@@ -203,7 +203,7 @@ public class RobotControlLevel1 : MonoBehaviour
 
                 isRocketActive = true;
 
-                ((TouchableControl) Cffpp.GetComponent<TouchController>().GetZone("ZOOM")).DisableGUI();
+                Cffpp.GetComponent<TouchController>().GetZone("ZOOM").DisableGUI();
             }
 
             if (isRocketActive)
@@ -222,7 +222,7 @@ public class RobotControlLevel1 : MonoBehaviour
 
                 rocketShot = 0;
 
-                ((TouchableControl) Cffpp.GetComponent<TouchController>().GetZone("ZOOM")).EnableGUI();
+                Cffpp.GetComponent<TouchController>().GetZone("ZOOM").EnableGUI();
 
                 rocketReloaderTimer = 12f;
             }

@@ -11,7 +11,7 @@ public class EnemyTests : Play
     {
         var mech = Get<RobotControlLevel1>("Player");
         Vector3 at = target.transform.position - new Vector3(0, 0, 3);
-        var round = (GameObject)UnityEngine.Object.Instantiate(rocket ? mech.bulletPrefab : mech.bulletPrefab1, at, Quaternion.identity);
+        var round = UnityEngine.Object.Instantiate(rocket ? mech.bulletPrefab : mech.bulletPrefab1, at, Quaternion.identity);
         round.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 300);
         Frames(1);
     }

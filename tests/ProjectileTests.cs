@@ -9,7 +9,7 @@ public class ProjectileTests : Play
 {
     static GameObject Fire(GameObject prefab, float z, float speed, float x = 0)
     {
-        var shot = (GameObject)Object.Instantiate(prefab, new Vector3(x, 0, z), Quaternion.identity);
+        var shot = Object.Instantiate(prefab, new Vector3(x, 0, z), Quaternion.identity);
         shot.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, speed);
         return shot;
     }
