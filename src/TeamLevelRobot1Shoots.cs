@@ -38,10 +38,10 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0 )
 			{
-				Rigidbody Robot1 = Instantiate(bullet,point.transform.position, transform.rotation) as Rigidbody;
+				Rigidbody clone = Instantiate(bullet,point.transform.position, transform.rotation) as Rigidbody;
 				// Local +z is turned into world space, so the bullet flies the way this object
 				// faces, at speed units per second.
-				Robot1.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -57,8 +57,8 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -71,8 +71,8 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -85,8 +85,8 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -98,8 +98,8 @@ public class TeamLevelRobot1Shoots : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}

@@ -37,10 +37,10 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0 )
 			{
-				Rigidbody Robot1 = Instantiate(bullet,point.transform.position, transform.rotation) as Rigidbody;
+				Rigidbody clone = Instantiate(bullet,point.transform.position, transform.rotation) as Rigidbody;
 				// Local +z is turned into world space, so the bullet moves where this object
 				// faces, at speed units per second.
-				Robot1.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -55,8 +55,8 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -69,8 +69,8 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -83,8 +83,8 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
@@ -96,8 +96,8 @@ public class TeamRobo1Shoot : MonoBehaviour {
 			timer-=Time.deltaTime;
 			if(timer<=0)
 			{
-				Rigidbody num = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
-				num.velocity =transform.TransformDirection(new Vector3(0,0,speed));
+				Rigidbody clone = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+				clone.velocity =transform.TransformDirection(new Vector3(0,0,speed));
 				Instantiate(Muzzle,point.transform.position,transform.rotation);
 				timer = 1.0f;
 			}
