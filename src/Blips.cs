@@ -36,15 +36,15 @@ public class Blips : MonoBehaviour {
             Destroy(gameObject);
             return;
         }
-        Vector2 PositionPlayer = map.transformPosition(target.position);
+        Vector2 mapPosition = map.transformPosition(target.position);
 
         if (keepinBounds)
-            PositionPlayer = map.movementInside(PositionPlayer);
+            mapPosition = map.movementInside(mapPosition);
 
         if (!lockRotation)
             myrecttransform.localEulerAngles = map.transformRotation(target.eulerAngles);
         
-        myrecttransform.localPosition = (PositionPlayer);
+        myrecttransform.localPosition = (mapPosition);
 
     }
 

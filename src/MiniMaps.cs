@@ -10,16 +10,16 @@ public class MiniMaps : MonoBehaviour {
 
     public Transform target;
     public float zoomlevel = 10f;
-    Vector2 Xrotation = Vector2.right;
-    Vector2 yrotation = Vector2.up;
+    Vector2 xAxis = Vector2.right;
+    Vector2 yAxis = Vector2.up;
 
 
 
     public Vector2 transformPosition(Vector3 position)
     {
-        Vector3 playerPosition = position - target.position;
-        Vector2 minimapSpots = playerPosition.x * Xrotation;
-        minimapSpots += playerPosition.z * yrotation;
+        Vector3 relativePosition = position - target.position;
+        Vector2 minimapSpots = relativePosition.x * xAxis;
+        minimapSpots += relativePosition.z * yAxis;
         // With target unrotated at the origin and zoomlevel 10, world (3,0,4) maps to (30,40).
         minimapSpots *= zoomlevel;
         return minimapSpots;
@@ -49,8 +49,8 @@ public class MiniMaps : MonoBehaviour {
     void LateUpdate()
     {
 
-        Xrotation = new Vector2(target.right.x, -target.right.z);
-        yrotation = new Vector2(-target.forward.x, target.forward.z);
+        xAxis = new Vector2(target.right.x, -target.right.z);
+        yAxis = new Vector2(-target.forward.x, target.forward.z);
 
     }
 
