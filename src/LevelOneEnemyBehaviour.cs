@@ -164,13 +164,12 @@ public class LevelOneEnemyBehaviour : MonoBehaviour {
 	/// </summary>
 	void fire ()
 	{
-		// The projectile's own speed; the movement speed in Update stays as it is.
-		float speed = 30.0f;
+		float projectileSpeed = 30.0f;
 		
 		Rigidbody instantiatedProjectile =  Instantiate (bullet, point.transform.position , transform.rotation) as Rigidbody;
 		// TransformDirection turns local forward into world space, so the projectile travels the
 		// way the enemy faces at 30 units per second.
-		instantiatedProjectile.velocity = transform.TransformDirection (new Vector3(0,0,speed));
+		instantiatedProjectile.velocity = transform.TransformDirection (new Vector3(0,0,projectileSpeed));
 		
 		Instantiate(Muzzle , point.transform.position , transform.rotation);
 		
