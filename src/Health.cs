@@ -24,7 +24,7 @@ public class Health : MonoBehaviour {
 		maxHealth = 100;
 		anim = gameObject.GetComponent<Animator>();
 		once = 0;
-		currentHealth = 100;
+		currentHealth = maxHealth;
 		tomer = 3f;
 		PlayerDead = false;
 	}

@@ -199,8 +199,7 @@ public class levels : MonoBehaviour
 	void OnGUI () 
 	{
 		// Compute a pseudo matrix to automatically adjust any GUI elements to the screen size.
-		var guiMatrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / width, Screen.height / height, 1)); 
-		GUI.matrix = guiMatrix;
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / width, Screen.height / height, 1));
 		GUI.Box ( backimg,"",backimgbgr);
 		GUI.Box ( panel,"",panelbgr);
 		if(GUI.Button(backR,"",backStyele)){
