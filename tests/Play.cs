@@ -64,9 +64,7 @@ public abstract class Play : IDisposable
     // Clicks the middle of the button drawn last frame with this text, and runs the frame.
     protected static void Click(string text)
     {
-        Rect r = GUI.drawn.Last(d => d.kind == "Button" && d.text == text).rect;
-        GUI.Click(r.x + r.width / 2, r.y + r.height / 2);
-        Frames(1);
+        ClickAt(GUI.drawn.Last(d => d.kind == "Button" && d.text == text).rect);
     }
 
     protected static void ClickAt(Rect r)
